@@ -34,8 +34,7 @@ public class LoadGame : MonoBehaviour
     {
         while (image.fillAmount < 0.7f)
         {
-            float timeRate = Random.Range(4, 7f);
-            yield return new WaitForSeconds(timeRate);
+            yield return new WaitForSeconds(Random.Range(4, 7f));
             image.fillAmount += Random.Range(0.08f, 0.1f);
         }
 
