@@ -23,7 +23,7 @@ public class LoadMenu : MonoBehaviour
         if (loadType == LoadType.Strip)
             StartCoroutine(LoadRate());
        
-        StartCoroutine(Blur());
+        StartCoroutine(Fade());
     }
 	
 	void Update () {
@@ -42,7 +42,7 @@ public class LoadMenu : MonoBehaviour
         }
     }
 
-    IEnumerator Blur()
+    IEnumerator Fade()
     {
         yield return new WaitForSeconds(4f);
         while (imageFill.fillAmount < 1f)
